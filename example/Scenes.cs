@@ -70,7 +70,7 @@ public static class Scenes
         return review;
     }
 
-    // Best times go under levelName + "Minutes" and + "Seconds"; three stars within 1 min, one from 3 min 30 s.
+    // Best times go under levelName + "Minutes" and + "Seconds"; the star bounds are 1 min 30 s and 3 min 30 s.
     public static GameManager Level(string levelName)
     {
         var manager = Add<GameManager>("GameManager");
