@@ -89,18 +89,18 @@ public class GameManager : MonoBehaviour {
              
             // Index 0 bounds three stars, index 1 bounds one star and hides the next button. Both
             // arrays need at least two entries.
-            if( (minutes <= levelMinute[0] && seconds <= levelSecond[0]) || minutes <= levelMinute[0]){
+            if( (minutes <= levelMinute[0] && seconds <= levelSecond[0]) || minutes < levelMinute[0]){
                 foreach(UISprite star in stars )
                 {
                     star.color = Color.red;
                 }
             }
-            else if(minutes >= levelMinute[1] && seconds >= levelSecond[1] )
+            else if((minutes >= levelMinute[1] && seconds >= levelSecond[1]) || minutes > levelMinute[1])
             {
                 stars[0].color = Color.red;
                 nextbutton.SetActive(false);
             }
-            else if(minutes >= levelMinute[0] && seconds >= levelSecond[0] )
+            else if((minutes >= levelMinute[0] && seconds >= levelSecond[0]) || minutes > levelMinute[0])
             {
                 stars[0].color = Color.red;
                 stars[1].color = Color.red;

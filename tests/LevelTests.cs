@@ -37,6 +37,9 @@ public class LevelTests : EngineTest
 
     [Theory]
     [InlineData(301, "***", true)]
+    [InlineData(420, "**.", true)]
+    [InlineData(520, "**.", true)]
+    [InlineData(1000, "*..", false)]
     [InlineData(640, "**.", true)]
     [InlineData(840, "*..", false)]
     public void StarsFollowTheLevelBounds(int frames, string stars, bool next)
