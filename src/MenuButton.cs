@@ -16,13 +16,13 @@ public class MenuButton : MonoBehaviour {
     public UnityEngine.UI.Image[] deactive;
     public GameObject[] active;
      bool goright = true;
-    UnityEngine.UI.Button but; 
+    UnityEngine.UI.Button button; 
 	void Start () {
         
         
        
         // A Button and an Animation must sit on the same object, or the move methods fail.
-        but = this.GetComponent<UnityEngine.UI.Button>();
+        button = this.GetComponent<UnityEngine.UI.Button>();
         anim = this.GetComponent<Animation>();
 	}
     void UpdateTimerText()
@@ -44,12 +44,12 @@ public class MenuButton : MonoBehaviour {
         {
             case 2: 
                 anim.Play("backleft");
-                but.enabled = false;
+                button.enabled = false;
 
                 break;
             case 3:
                 anim.Play("a");
-                but.enabled = true;
+                button.enabled = true;
                 if (tween != null)
                 {
                     tween.OpenCloseObjectAnimation();
@@ -61,7 +61,7 @@ public class MenuButton : MonoBehaviour {
                 {
                     tween.OpenCloseObjectAnimation();
                 }
-                but.enabled = false;
+                button.enabled = false;
                
                 logic.loadlevel = lvl;
                 if(timerText.Length > 0)
@@ -88,11 +88,11 @@ public class MenuButton : MonoBehaviour {
         {
             case 1:
                 anim.Play("leftreturn");
-                but.enabled = false;
+                button.enabled = false;
                 break;
             case 2:
                 anim.Play("leftup");
-                but.enabled = true;
+                button.enabled = true;
                 if(tween != null)
 	                {
 	                    tween.OpenCloseObjectAnimation();
@@ -106,7 +106,7 @@ public class MenuButton : MonoBehaviour {
                 break;
             case 3:
                 anim.Play("goright");
-                but.enabled = true;
+                button.enabled = true;
                 if (tween != null)
                 {
                     tween.OpenCloseObjectAnimation();
@@ -114,7 +114,7 @@ public class MenuButton : MonoBehaviour {
                 break;
              case 4:
                 anim.Play("righthide");
-                but.enabled = false;
+                button.enabled = false;
                 break;
         }
         state++;

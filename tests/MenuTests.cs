@@ -22,18 +22,18 @@ public class MenuTests : EngineTest
         Add<AdManager>("Ads");
         var logic = Add<MenuLogic>("Logic");
         var button = CarouselButton(logic, 3, 4);
-        var but = button.GetComponent<Button>();
+        var uiButton = button.GetComponent<Button>();
         Frames(1);
 
         button.ButtonMoveCenter();
         Assert.Contains("Level3Button plays rightup", Log);
-        Assert.False(but.enabled);
+        Assert.False(uiButton.enabled);
         Assert.True(button.tween.gameObject.activeSelf);
         Assert.Equal(3, logic.loadlevel);
         Assert.Equal(button.timesText, button.timerText.Select(t => t.text));
         button.ButtonMoveCenter();
         Assert.Contains("Level3Button plays a", Log);
-        Assert.True(but.enabled);
+        Assert.True(uiButton.enabled);
 
         logic.loadlevel = 0;
         button.timerText = new Text[0];
