@@ -30,9 +30,9 @@ public class MenuButton : MonoBehaviour {
 
         Debug.Log("I get timer");
         // timesText needs at least three entries whenever timerText is non-empty.
-        timerText[0].text = "" + timesText[0];
-        timerText[1].text = "" + timesText[1];
-        timerText[2].text = "" + timesText[2];
+        timerText[0].text = timesText[0];
+        timerText[1].text = timesText[1];
+        timerText[2].text = timesText[2];
     }
     /// <summary>
     /// state drops by one on every call, even when no case matches. Slot 4 makes lvl the level to
