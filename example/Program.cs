@@ -1,4 +1,4 @@
-// Plays the host's part: builds a menu scene and a level from the scripts, plays them and prints each job's result.
+// Plays the host's part: builds a menu scene and a level from the scripts, plays them and prints what each script does.
 using System;
 using System.Linq;
 using UnityEngine;
